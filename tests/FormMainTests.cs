@@ -7,7 +7,7 @@ namespace DelphiNostalgia.Tests
   public class FormMainTests
   {
     [Fact]
-    public void SwitchingTabsPointsGridAtTabControlAndShowsRefreshOnRadioGroupOnly()
+    public void SwitchingTabsPointsGridAtSelectedControlAndShowsRefreshOnRadioGroupOnly()
     {
       using ( FormMain form = Ui.Shown() )
       {
